@@ -6,12 +6,14 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.ComponentModel;
+using System.Windows.Markup;
 
 namespace com.rational.ag.controls
 {
     /// <summary>
     /// Interaction logic for RATIONALNavigation.xaml
     /// </summary>
+    [ContentProperty("Items")]
     public partial class RATIONALNavigation : UserControl
     {
         List<RATIONALNavigationItem> items = new List<RATIONALNavigationItem>();
