@@ -22,7 +22,7 @@ namespace com.rational.ag.tests
             Directory.SetCurrentDirectory(this.path);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             Directory.SetCurrentDirectory(this.previousFolder);
             Directory.Delete(this.path, true);
