@@ -27,6 +27,9 @@ namespace com.rational.ag.loader.starter
         {
             try
             {
+                // The paths below are relative to the current folder, and must be those of the
+                // application base the loader's domain gets.
+                Directory.SetCurrentDirectory(AppDomain.CurrentDomain.SetupInformation.ApplicationBase);
                 // Both the program folder and its binaries subfolder must grant the current user
                 // modify rights, or nothing is renamed or started.
                 checkPermissions(Directory.GetCurrentDirectory());
@@ -59,8 +62,10 @@ namespace com.rational.ag.loader.starter
                 FileSystemAccessRule fsAccessRule = rule as FileSystemAccessRule;
                 if (fsAccessRule == null)
                     continue;
-                // Any rule carrying a Modify bit qualifies, whatever else it grants.
-                if ((fsAccessRule.FileSystemRights & FileSystemRights.Modify) > 0)
+                // An allow rule qualifies only with all the Modify rights; a deny rule with any of them.
+                bool isDeny = fsAccessRule.AccessControlType == AccessControlType.Deny;
+                if (isDeny ? (fsAccessRule.FileSystemRights & FileSystemRights.Modify) > 0
+                    : (fsAccessRule.FileSystemRights & FileSystemRights.Modify) == FileSystemRights.Modify)
                 {
                     NTAccount ntAccount = rule.IdentityReference as NTAccount;
                     if (ntAccount == null)
@@ -71,8 +76,10 @@ namespace com.rational.ag.loader.starter
                         continue;
                     if (principal.IsInRole(ntAccount.Value))
                     {
-                        isAdmin = true;
-                        break;
+                        // A deny rule outweighs any allow rule, whatever their order.
+                        isAdmin = !isDeny;
+                        if (isDeny)
+                            break;
                     }
                 }
             }
@@ -146,7 +153,9 @@ namespace com.rational.ag.loader.starter
                     }
                     catch (Exception)
                     {
-
+                        // A marker that stays would restart the loader on every return.
+                        if (File.Exists(Path.Combine(startupPath, "binaries/update.tmp")))
+                            return;
                     }
 
                     // The loader restarts after each update, and every nested call runs

@@ -68,8 +68,9 @@ namespace com.rational.ag.loader
             }
             catch (Exception exp)
             {
-                // Startup failures are only logged, so no window appears in that case.
+                // A failed startup shows no window, so the application ends and frees the mutex.
                 Logging.logError(exp);
+                System.Windows.Application.Current.Shutdown();
             }
         }
     }
