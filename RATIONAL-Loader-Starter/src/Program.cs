@@ -56,7 +56,7 @@ namespace com.rational.ag.loader.starter
             AuthorizationRuleCollection rules = acl.GetAccessRules(true, true, typeof(NTAccount));
             WindowsIdentity currentUser = WindowsIdentity.GetCurrent();
             WindowsPrincipal principal = new WindowsPrincipal(currentUser);
-            bool isAdmin = false;
+            bool hasModifyRights = false;
             foreach (AuthorizationRule rule in rules)
             {
                 FileSystemAccessRule fsAccessRule = rule as FileSystemAccessRule;
@@ -77,7 +77,7 @@ namespace com.rational.ag.loader.starter
                     if (principal.IsInRole(ntAccount.Value))
                     {
                         // A deny rule outweighs any allow rule, whatever their order.
-                        isAdmin = !isDeny;
+                        hasModifyRights = !isDeny;
                         if (isDeny)
                             break;
                     }
@@ -85,7 +85,7 @@ namespace com.rational.ag.loader.starter
             }
 
             // This exception ends Main silently through its catch.
-            if (!isAdmin)
+            if (!hasModifyRights)
                 throw new UnauthorizedAccessException();
         }
 

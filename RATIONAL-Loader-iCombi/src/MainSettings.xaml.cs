@@ -28,11 +28,11 @@ namespace com.rational.ag.loader
         {
             clearControls();
 
-            SettingsGeneral errorComponent = new SettingsGeneral();
-            errorComponent.HorizontalAlignment = System.Windows.HorizontalAlignment.Stretch;
-            errorComponent.VerticalAlignment = System.Windows.VerticalAlignment.Stretch;
+            SettingsGeneral generalComponent = new SettingsGeneral();
+            generalComponent.HorizontalAlignment = System.Windows.HorizontalAlignment.Stretch;
+            generalComponent.VerticalAlignment = System.Windows.VerticalAlignment.Stretch;
 
-            this.contentGrid.Children.Add(errorComponent);
+            this.contentGrid.Children.Add(generalComponent);
         }
 
         /// <summary>
@@ -51,9 +51,9 @@ namespace com.rational.ag.loader
         private void navigationSelected(object sender, EventArgs e)
         {
             // The sender must be a RATIONALNavigationItem, or this cast throws.
-            RATIONALNavigationItem createComponent = (RATIONALNavigationItem)sender;
+            RATIONALNavigationItem selectedItem = (RATIONALNavigationItem)sender;
 
-            if (createComponent.Uid.Equals("1"))
+            if (selectedItem.Uid.Equals("1"))
             {
                 clearControls();
 
@@ -63,7 +63,7 @@ namespace com.rational.ag.loader
 
                 this.contentGrid.Children.Add(itemComponent);
             }
-            else if (createComponent.Uid.Equals("2"))
+            else if (selectedItem.Uid.Equals("2"))
             {
                 clearControls();
 
@@ -73,7 +73,7 @@ namespace com.rational.ag.loader
 
                 this.contentGrid.Children.Add(itemComponent);
             }
-            else if (createComponent.Uid.Equals("3"))
+            else if (selectedItem.Uid.Equals("3"))
             {
                 clearControls();
 

@@ -45,7 +45,7 @@ namespace com.rational.ag.loader.controls
         /// <summary>
         /// Fires on button down, while the other screens react on button up.
         /// </summary>
-        private void RATIONALButton_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        private void contentButton_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             if (showSettings != null) showSettings(this, e);
         }
