@@ -29,8 +29,7 @@ namespace com.rational.ag.loader.controls
             {
                 // Parsing uses the current culture. "yyy" pads the year to at least three digits,
                 // so four-digit years print in full.
-                DateTime UTCTime = DateTime.Parse(update.created);
-                this.valueUpdateCreated.Content = UTCTime.ToString("dd.MM.yyy");
+                this.valueUpdateCreated.Content = DateTime.Parse(update.created).ToString("dd.MM.yyy");
             }
             catch (Exception) {}
 
